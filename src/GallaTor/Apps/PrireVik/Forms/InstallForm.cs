@@ -61,7 +61,7 @@ public partial class InstallForm : Form
 
         switch (update.Action)
         {
-            case UpdateAction.AddUpdate:
+            case UpdateAction.Add:
 
                 lblCurrentAction.Text = "Mise à jour du fichier : " + file;
 
@@ -84,7 +84,7 @@ public partial class InstallForm : Form
                 }
 
                 break;
-            case UpdateAction.Delete:
+            case UpdateAction.Remove:
 
                 lblCurrentAction.Text = "Suppression du fichier : " + file;
 

@@ -109,7 +109,7 @@ namespace GallaTor.Apps.PrireVik.Forms
             // imgAnimatedDownload
             // 
             this.imgAnimatedDownload.Anchor = System.Windows.Forms.AnchorStyles.Top;
-            this.imgAnimatedDownload.Image = global::GallaTor.Apps.PrireVik.Properties.Resources.download_FTP_00;
+            this.imgAnimatedDownload.Image = global::Properties.Resources.download_FTP_00;
             this.imgAnimatedDownload.Location = new System.Drawing.Point(211, 112);
             this.imgAnimatedDownload.Name = "imgAnimatedDownload";
             this.imgAnimatedDownload.Size = new System.Drawing.Size(292, 78);

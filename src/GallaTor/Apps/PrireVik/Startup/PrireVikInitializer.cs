@@ -46,7 +46,7 @@ public sealed class PrireVikInitializer
 
         // TaskInfo prefixes every log line written inside this block, matching the {TaskInfo} slot
         // in the output templates.
-        using (Serilog.Context.LogContext.PushProperty("TaskInfo", "[Init GestIPG] ", false))
+        using (global::Serilog.Context.LogContext.PushProperty("TaskInfo", "[Init GestIPG] ", false))
         {
             logger.LogInformation("Vérification de la présence d'un fichier 'update.json'.");
 

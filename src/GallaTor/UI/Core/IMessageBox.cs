@@ -1,0 +1,6 @@
+namespace GallaTor.UI.Core;
+
+public interface IMessageBox
+{
+    void ShowError(string title, string message);
+}

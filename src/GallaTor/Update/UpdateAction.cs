@@ -1,0 +1,7 @@
+namespace GallaTor.Update;
+
+public enum UpdateAction
+{
+    Add,
+    Remove
+}
