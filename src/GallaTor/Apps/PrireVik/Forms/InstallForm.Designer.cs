@@ -149,6 +149,7 @@ partial class InstallForm
         comboBox1.Name = "comboBox1";
         comboBox1.Size = new Size(564, 23);
         comboBox1.TabIndex = 2;
+        comboBox1.SelectedIndexChanged += ComboBox1_SelectedIndexChanged;
         // 
         // comboBox2
         // 
@@ -198,6 +199,7 @@ partial class InstallForm
         btnSelectDestinationFolder.TabIndex = 8;
         btnSelectDestinationFolder.Text = "...";
         btnSelectDestinationFolder.UseVisualStyleBackColor = true;
+        btnSelectDestinationFolder.Click += BtnSelectDestinationFolder_Click;
         // 
         // btnInstall
         // 
@@ -208,6 +210,7 @@ partial class InstallForm
         btnInstall.TabIndex = 9;
         btnInstall.Text = "INSTALLER L'APPLICATION";
         btnInstall.UseVisualStyleBackColor = true;
+        btnInstall.Click += BtnInstall_Click;
         // 
         // btnQuit
         // 

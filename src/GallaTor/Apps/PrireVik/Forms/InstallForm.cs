@@ -3,6 +3,9 @@ using GallaTor.Domain.Update.DTOs;
 using System.IO.Abstractions;
 using System.Text.Json.Serialization;
 using System.Text.Json;
+using GallaTor.UI.Core;
+using Microsoft.Extensions.Configuration;
+using System.Net.Http;
 
 namespace GallaTor.Apps.PrireVik.Forms;
 
@@ -10,17 +13,90 @@ public partial class InstallForm : Form
 {
     private readonly IPrireVikRuntimeSettings _settings;
     private readonly System.Net.Http.HttpClient _httpClient;
+    private readonly IConfigurationSection _environments;
 
     private readonly FileSystem _fileSystem;
-    private readonly IDirectoryInfo _destinationDirectory;
+    private IDirectoryInfo _destinationDirectory = null!;
 
-    public InstallForm(IPrireVikRuntimeSettings settings)
+    public InstallForm(IPrireVikRuntimeSettings settings, IConfiguration configuration, IHttpClientFactory httpClientFactory)
     {
         InitializeComponent();
+
+        _settings = settings;
+        _environments = configuration.GetSection("Environments");
+        _httpClient = httpClientFactory.CreateClient();
+        _fileSystem = new FileSystem();
+
+        lblTitInstall.Text = "";
+        lblCurrentAction.Text = "";
+        pgrBar_Main.Value = 0;
     }
 
+    /// <summary>
+    /// Offers the environments of the configuration section "Environments": name = server URL.
+    /// </summary>
     private async void MainForm_Shown(object? sender, EventArgs e)
     {
+        comboBox1.Items.AddRange(_environments.GetChildren().Select(environment => (object)environment.Key).ToArray());
+    }
+
+    private async void ComboBox1_SelectedIndexChanged(object? sender, EventArgs e)
+    {
+        comboBox2.Items.Clear();
+        try
+        {
+            var json = await _httpClient.GetStringAsync($"{_environments[(string)comboBox1.SelectedItem]}/applications");
+            comboBox2.Items.AddRange(JsonSerializer.Deserialize<string[]>(json)!);
+        }
+        catch (Exception ex)
+        {
+            PromptUser.MessageException(ex);
+        }
+    }
+
+    private void BtnSelectDestinationFolder_Click(object? sender, EventArgs e)
+    {
+        using var dialog = new FolderBrowserDialog();
+        if (dialog.ShowDialog(this) == DialogResult.OK)
+        {
+            txtDestinationFolder.Text = dialog.SelectedPath;
+        }
+    }
+
+    private async void BtnInstall_Click(object? sender, EventArgs e)
+    {
+        if (comboBox2.SelectedItem is not string application || string.IsNullOrEmpty(txtDestinationFolder.Text))
+        {
+            PromptUser.MessageCritical(
+                "Installation impossible !",
+                "Choisissez l'application à installer et son dossier d'installation.");
+            return;
+        }
+
+        try
+        {
+            var url = $"{_environments[(string)comboBox1.SelectedItem]}/applications/{application}?prerelease={ckPrerelease.Checked}";
+            var instructions = JsonSerializer.Deserialize<UpdateCheckResponse>(await _httpClient.GetStringAsync(url))!;
+            _settings.Instructions = instructions;
+            _destinationDirectory = _fileSystem.DirectoryInfo.New(txtDestinationFolder.Text);
+
+            lblTitInstall.Text = $"Installation de l'application : {instructions.ApplicationName} v. {instructions.Version}";
+            pgrBar_Main.Value = 0;
+            pgrBar_Main.Maximum = instructions.Updates!.Count;
+
+            if (!await ProcessAsync())
+            {
+                PromptUser.MessageCritical(
+                    "Installation en erreur",
+                    "Des erreurs se sont produites dans le processus d'installation. Celle-ci n'est peut-être pas finalisée totalement.");
+                return;
+            }
+            lblCurrentAction.Text = "Installation terminée.";
+        }
+        catch (Exception ex)
+        {
+            PromptUser.MessageException(ex);
+        }
     }
 
     /// <summary>
