@@ -11,7 +11,7 @@ public interface IPrireVikRuntimeSettings
     System.IO.Abstractions.IDirectoryInfo? BaseDirectory { get; set; }
 	System.IO.Abstractions.IFileInfo? UpdateFile { get; set; }
 	/// <summary>
-	/// Stays null in install mode and whenever validation fails.
+	/// Stays null whenever validation fails; in install mode it is set once an application is chosen.
 	/// </summary>
 	GallaTor.Domain.Update.DTOs.UpdateCheckResponse? Instructions { get; set; }
 }
