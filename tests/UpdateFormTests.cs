@@ -39,7 +39,7 @@ public class UpdateFormTests
     }
 
     [Fact]
-    public async Task Updates_the_folder_then_starts_the_application()
+    public void Updates_the_folder_then_starts_the_application()
     {
         File.WriteAllText(Path.Combine(_folder, "old.txt"), "old");
 
@@ -50,7 +50,7 @@ public class UpdateFormTests
         Assert.Equal("content of b", File.ReadAllText(Path.Combine(_folder, "sub", "b.txt")));
         Assert.False(File.Exists(Path.Combine(_folder, "old.txt")));
         Assert.False(File.Exists(Path.Combine(_folder, "update.json")));
-        await Ui.Until(() => File.Exists(Path.Combine(_folder, "started")));
+        for (var i = 0; i < 100 && !File.Exists(Path.Combine(_folder, "started")); i++) Thread.Sleep(50);
         Assert.True(File.Exists(Path.Combine(_folder, "started")));
     }
 
