@@ -62,5 +62,8 @@ public class UpdateFormTests
         Assert.Equal(new[] { "Mise à jour en erreur" }, _prompts);
         Assert.False(File.Exists(Path.Combine(_folder, "..", "a.txt")));
         Assert.False(File.Exists(Path.Combine(_folder, "b.txt")));
+        Assert.True(File.Exists(Path.Combine(_folder, "update.json")));
+        Thread.Sleep(1000);
+        Assert.False(File.Exists(Path.Combine(_folder, "started")));
     }
 }

@@ -56,6 +56,7 @@ namespace GallaTor.Apps.PrireVik.Forms
                     "Des erreurs se sont produites dans le processus de mise à jour. Celle-ci n'est peut-être pas finalisée totalement et peut engendrer des dysfonctionnement du logiciel.");
 
                 Close();
+                return;
             }
 
             if(_settings.UpdateFile.Exists)
