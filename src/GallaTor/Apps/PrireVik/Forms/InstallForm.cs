@@ -154,6 +154,7 @@ public partial class InstallForm : Form
                 // the target.
                 if (fichier.Exists) fichier.Delete();
 
+                using (content)
                 using (var fileStream = _fileSystem.FileStream.New(fichier.FullName, FileMode.Create))
                 {
                     content.CopyTo(fileStream);

@@ -120,7 +120,7 @@ namespace GallaTor.Apps.PrireVik.Forms
 
                     try
                     {
-                        Stream stream = await httpClient.GetStreamAsync(endpoint);
+                        using Stream stream = await httpClient.GetStreamAsync(endpoint);
 
                         if (fichier.Directory is not null && !fichier.Directory.Exists)
                         {
