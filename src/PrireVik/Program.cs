@@ -80,22 +80,22 @@ internal static class Program
         PromptUser.Initialize(new WinformMessageBox());
 
         // Initialize Application
-        var PrireVikStartupService = new PrireVikInitializer(host.Services);
+        var prireVikInitializer = new PrireVikInitializer(host.Services);
 
-        var initResult = PrireVikStartupService.Initialize(args);
+        var initResult = prireVikInitializer.Initialize(args);
 
         // Any other action, such as Exit, matches no case, so the method returns without opening a
         // window.
         switch (initResult.Action)
         {
             case AppInitAction.ContinueLoading: //Ok
-                logger.LogInformation($"Running PrireVik in update mode");
+                logger.LogInformation("Running PrireVik in update mode");
                 var updateForm = host.Services.GetRequiredService<UpdateForm>();
                 System.Windows.Forms.Application.Run(updateForm);
                 break;
 
             case AppInitAction.LoadAsSubProcess_Install: // install
-                logger.LogInformation($"Running PrireVik in install mode");
+                logger.LogInformation("Running PrireVik in install mode");
                 var installForm = host.Services.GetRequiredService<InstallForm>();
                 System.Windows.Forms.Application.Run(installForm);
                 break;
