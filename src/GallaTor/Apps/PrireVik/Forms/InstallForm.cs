@@ -37,7 +37,7 @@ public partial class InstallForm : Form
     /// </summary>
     private async void MainForm_Shown(object? sender, EventArgs e)
     {
-        comboBox1.Items.AddRange(_environments.GetChildren().Select(environment => (object)environment.Key).ToArray());
+        comboBox1.Items.AddRange(_environments.GetChildren().Select(environment => environment.Key).ToArray());
     }
 
     private async void ComboBox1_SelectedIndexChanged(object? sender, EventArgs e)
@@ -110,9 +110,7 @@ public partial class InstallForm : Form
         {
             if (update is not null)
             {
-                var result = await ProcessUpdateAsync(update, instructions.FilesEndpoint);
-
-                if (!result) return false;
+                if (!await ProcessUpdateAsync(update, instructions.FilesEndpoint)) return false;
             }
             // Advances once per entry, including null entries and deletes, so the bar's Maximum
             // must equal the number of updates.

@@ -15,8 +15,6 @@ public static class RegisterServices
 
         var loggerFactory = builder.LoggerFactory;
         var logger = loggerFactory.CreateLogger(nameof(RegisterServicesForPrireVik));
-        var environment = builder.ApplicationBuilder.Environment;
-        var configuration = builder.ApplicationBuilder.Configuration;
         var services = builder.ApplicationBuilder.Services;
 
         logger.LogInformation("Begin registering 'PrireVik' services");
